@@ -1,0 +1,56 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+using System.Runtime.CompilerServices;
+
+namespace Magic_Collage.Properties
+{
+	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
+	internal sealed class Settings : ApplicationSettingsBase
+	{
+		private static Settings defaultInstance;
+
+		public static Settings Default
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+			{
+				return null;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Settings()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static Settings()
+		{
+			Crypto.ResourceDecryptor.bwf();
+			ad.StartupHelper.SLV0fFIsptsZtjvFft17();
+			defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InitializeDefaults()
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ApplySettings(object settings)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsAvailable1()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool IsAvailable2()
+		{
+			return true;
+		}
+	}
+}

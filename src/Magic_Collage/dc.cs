@@ -1,0 +1,7 @@
+internal class Initializer
+{
+	static Initializer()
+	{
+		Crypto.ResourceDecryptor.bwf();
+	}
+}

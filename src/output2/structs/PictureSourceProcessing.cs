@@ -1,0 +1,9 @@
+namespace Geometry
+{
+    internal struct Marker
+    {
+        public System.Drawing.PointF Location;
+
+        public bool IsSelected;
+    }
+}
