@@ -14,7 +14,49 @@ namespace Magic_Collage.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return defaultInstance;
+			}
+		}
+
+		[UserScopedSetting]
+		[DefaultSettingValue("10")]
+		public int Border
+		{
+			get
+			{
+				return (int)this["Border"];
+			}
+			set
+			{
+				this["Border"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DefaultSettingValue("5")]
+		public int InterMargin
+		{
+			get
+			{
+				return (int)this["InterMargin"];
+			}
+			set
+			{
+				this["InterMargin"] = value;
+			}
+		}
+
+		[UserScopedSetting]
+		[DefaultSettingValue("3")]
+		public int MaxFact
+		{
+			get
+			{
+				return (int)this["MaxFact"];
+			}
+			set
+			{
+				this["MaxFact"] = value;
 			}
 		}
 

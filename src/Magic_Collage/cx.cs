@@ -13,7 +13,7 @@ namespace Magic_Collage.Startup
 		[STAThread]
 		private static void Main()
 		{
-			LicenseManager.Validate(Type.GetTypeFromHandle(au.TypeHandles.e53w34m968awCm9P85taUZe(33554487)));
+			LicenseManager.Validate(typeof(Program));
 			IsLicensed();
 			if (!ShouldSkipSplash())
 			{

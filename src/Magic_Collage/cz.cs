@@ -16,11 +16,14 @@ namespace Magic_Collage.Controls
 
 		public bool IsSelected;
 
+		private bool highlighted;
+
 		private IContainer components;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ImageViewer()
 		{
+			InitializeComponent();
 		}
 
 		public int Index
@@ -28,11 +31,13 @@ namespace Magic_Collage.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				index = value;
+				Invalidate();
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return index;
 			}
 		}
 
@@ -41,11 +46,13 @@ namespace Magic_Collage.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return true;
+				return highlighted;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				highlighted = value;
+				Invalidate();
 			}
 		}
 
@@ -54,11 +61,13 @@ namespace Magic_Collage.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return normalImage;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				normalImage = value;
+				Invalidate();
 			}
 		}
 
@@ -67,11 +76,13 @@ namespace Magic_Collage.Controls
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return hoverImage;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				hoverImage = value;
+				Invalidate();
 			}
 		}
 
@@ -83,26 +94,57 @@ namespace Magic_Collage.Controls
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ImageViewer_Paint(object sender, PaintEventArgs e)
 		{
+			Bitmap bitmap = (highlighted && hoverImage != null) ? hoverImage : normalImage;
+			if (bitmap != null)
+			{
+				float scale = Math.Min((float)Width / bitmap.Width, (float)Height / bitmap.Height);
+				float width = bitmap.Width * scale;
+				float height = bitmap.Height * scale;
+				e.Graphics.DrawImage(bitmap, (Width - width) / 2, (Height - height) / 2, width, height);
+			}
+			if (IsSelected)
+			{
+				using (Pen pen = new Pen(SystemColors.Highlight, 4))
+				{
+					e.Graphics.DrawRectangle(pen, 2, 2, Width - 4, Height - 4);
+				}
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ImageViewer_MouseDown(object sender, MouseEventArgs e)
 		{
+			if (e.Button == MouseButtons.Left)
+			{
+				Highlighted = true;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ImageViewer_MouseUp(object sender, MouseEventArgs e)
 		{
+			IsSelected = !IsSelected;
+			Highlighted = false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
+			DoubleBuffered = true;
+			Size = new Size(120, 90);
+			Paint += ImageViewer_Paint;
+			MouseDown += ImageViewer_MouseDown;
+			MouseUp += ImageViewer_MouseUp;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

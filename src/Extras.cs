@@ -1,0 +1,13 @@
+namespace x
+{
+	internal enum ExtraKind
+	{
+	}
+}
+
+namespace d
+{
+	internal enum ExtraMode
+	{
+	}
+}

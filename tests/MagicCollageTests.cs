@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Imaging;
+using Magic_Collage.Controls;
+using Magic_Collage.Startup;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class MagicCollageTests
+{
+	internal static object Call(object target, string name, params object[] args)
+	{
+		return target.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).Invoke(target, args);
+	}
+
+	internal static IEnumerable<T> All<T>(Control parent)
+	{
+		return parent.Controls.Cast<Control>().SelectMany(child => All<T>(child).Concat(child is T ? new[] { (T)(object)child } : new T[0]));
+	}
+
+	internal static string Picture(int width, int height, Color color)
+	{
+		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+		using (Bitmap bitmap = new Bitmap(width, height))
+		{
+			using (Graphics graphics = Graphics.FromImage(bitmap))
+			{
+				graphics.Clear(color);
+			}
+			bitmap.Save(file);
+		}
+		return file;
+	}
+
+	[Fact]
+	public void StartRefusesWithoutLicence()
+	{
+		MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+		TargetInvocationException error = Assert.Throws<TargetInvocationException>(() => main.Invoke(null, null));
+		Assert.IsType<LicenseException>(error.InnerException);
+	}
+
+	[Fact]
+	public void AddedPicturesBecomeSelectedThumbnailsAndAClickTogglesOne()
+	{
+		using (MainForm form = new MainForm())
+		{
+			form.Show();
+			form.AddPictures(new[] { Picture(40, 30, Color.Red), Picture(30, 40, Color.Blue) });
+			ImageViewer[] viewers = All<ImageViewer>(form).OrderBy(viewer => viewer.Index).ToArray();
+			Assert.Equal(new[] { 0, 1 }, viewers.Select(viewer => viewer.Index));
+			Assert.All(viewers, viewer => Assert.True(viewer.IsSelected));
+			Assert.Equal(30, viewers[0].NormalImage.Height);
+			MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+			Call(viewers[1], "OnMouseDown", press);
+			Assert.True(viewers[1].Highlighted);
+			Call(viewers[1], "OnMouseUp", press);
+			Assert.False(viewers[1].Highlighted);
+			Assert.False(viewers[1].IsSelected);
+			Assert.True(viewers[0].IsSelected);
+		}
+	}
+}
