@@ -6,8 +6,11 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ah;
 using App.Imaging;
 using Magic_Collage.Controls;
+using Magic_Collage.Forms;
+using Magic_Collage.Properties;
 using Magic_Collage.Startup;
 using Xunit;
 
@@ -66,5 +69,31 @@ public class MagicCollageTests
 			Assert.False(viewers[1].IsSelected);
 			Assert.True(viewers[0].IsSelected);
 		}
+	}
+
+	[Fact]
+	public void OptionsOkIsDisabledOnABadNumberAndSavesGoodOnes()
+	{
+		Settings.Default.Reset();
+		using (OptionsForm form = new OptionsForm())
+		{
+			form.Show();
+			TextBox[] boxes = All<TextBox>(form).ToArray();
+			ActionButton ok = All<ActionButton>(form).Single();
+			Assert.Equal(new[] { "10", "5", "3" }, boxes.Select(box => box.Text));
+			boxes[0].Text = "x";
+			Assert.False(ok.Enabled);
+			boxes[0].Text = "20";
+			boxes[2].Text = "0";
+			Assert.False(ok.Enabled);
+			boxes[1].Text = "8";
+			boxes[2].Text = "4";
+			Assert.True(ok.Enabled);
+			ok.PerformClick();
+			Assert.Equal(DialogResult.OK, form.DialogResult);
+		}
+		Settings.Default.Reload();
+		Assert.Equal(new[] { 20, 8, 4 }, new[] { Settings.Default.Border, Settings.Default.InterMargin, Settings.Default.MaxFact });
+		Settings.Default.Reset();
 	}
 }

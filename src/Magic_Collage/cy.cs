@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ah;
+using Magic_Collage.Properties;
 using Rendering;
 
 namespace Magic_Collage.Forms
@@ -43,41 +44,100 @@ namespace Magic_Collage.Forms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
+			components = new Container();
+			label1 = new Label { Text = "Border", Location = new Point(12, 15), AutoSize = true };
+			label2 = new Label { Text = "Spacing", Location = new Point(12, 45), AutoSize = true };
+			label3 = new Label { Text = "Pictures per row", Location = new Point(12, 75), AutoSize = true };
+			textBox1 = new TextBox { Location = new Point(130, 12), Width = 50 };
+			textBox2 = new TextBox { Location = new Point(130, 42), Width = 50 };
+			textBox3 = new TextBox { Location = new Point(130, 72), Width = 50 };
+			panel1 = new Panel { Location = new Point(200, 12), Size = new Size(150, 110), BorderStyle = BorderStyle.FixedSingle };
+			actionButton1 = new ActionButton { Text = "OK", Location = new Point(275, 135) };
+			textBox1.TextChanged += delegate { UpdateState(); };
+			textBox2.TextChanged += delegate { UpdateState(); };
+			textBox3.TextChanged += delegate { UpdateState(); };
+			panel1.Paint += Panel_Paint;
+			actionButton1.DDE_ClickEvent += delegate { ApplyChanges(); };
+			Controls.AddRange(new Control[] { label1, label2, label3, textBox1, textBox2, textBox3, panel1, actionButton1 });
+			ClientSize = new Size(362, 170);
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			MaximizeBox = false;
+			MinimizeBox = false;
+			Text = "Options";
+			Load += OptionsForm_Load;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public OptionsForm()
 		{
+			InitializeComponent();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OptionsForm_Load(object sender, EventArgs e)
 		{
+			RefreshView();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Panel_Paint(object sender, PaintEventArgs e)
 		{
+			int border, margin, fact;
+			if (ReadValues(out border, out margin, out fact))
+			{
+				float width = (panel1.ClientSize.Width - 2 * border - (fact - 1) * margin) / (float)fact;
+				float height = (panel1.ClientSize.Height - 2 * border - margin) / 2f;
+				for (int tile = 0; tile < 2 * fact; tile++)
+				{
+					e.Graphics.FillRectangle(Brushes.Gray, border + tile % fact * (width + margin), border + tile / fact * (height + margin), width, height);
+				}
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void RefreshView()
 		{
+			textBox1.Text = Settings.Default.Border.ToString();
+			textBox2.Text = Settings.Default.InterMargin.ToString();
+			textBox3.Text = Settings.Default.MaxFact.ToString();
+			panel1.Invalidate();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ApplyChanges()
 		{
+			int border, margin, fact;
+			ReadValues(out border, out margin, out fact);
+			Settings.Default.Border = border;
+			Settings.Default.InterMargin = margin;
+			Settings.Default.MaxFact = fact;
+			Settings.Default.Save();
+			DialogResult = DialogResult.OK;
+			Close();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateState()
 		{
+			int border, margin, fact;
+			actionButton1.Enabled = ReadValues(out border, out margin, out fact);
+			panel1.Invalidate();
+		}
+
+		private bool ReadValues(out int border, out int margin, out int fact)
+		{
+			margin = fact = 0;
+			return int.TryParse(textBox1.Text, out border) && border >= 0 && int.TryParse(textBox2.Text, out margin) && margin >= 0 && int.TryParse(textBox3.Text, out fact) && fact >= 1;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
