@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ah;
 using App.Imaging;
+using Editor;
 using Magic_Collage.Controls;
 using Magic_Collage.Forms;
 using Magic_Collage.Properties;
@@ -21,6 +22,11 @@ public class MagicCollageTests
 	internal static object Call(object target, string name, params object[] args)
 	{
 		return target.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).Invoke(target, args);
+	}
+
+	internal static T Field<T>(object target, string name)
+	{
+		return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
 	}
 
 	internal static IEnumerable<T> All<T>(Control parent)
@@ -68,6 +74,27 @@ public class MagicCollageTests
 			Assert.False(viewers[1].Highlighted);
 			Assert.False(viewers[1].IsSelected);
 			Assert.True(viewers[0].IsSelected);
+		}
+	}
+
+	[Fact]
+	public void CollageDrawsTheSelectedPicturesOnOnePageAndOpensTheEditor()
+	{
+		using (MainForm form = new MainForm())
+		{
+			form.AddPictures(new[] { Picture(40, 30, Color.Red), Picture(30, 30, Color.Blue) });
+			CaptureEditorForm editor = form.CreateCollage();
+			Bitmap page = Field<Bitmap>(editor, "layout");
+			Assert.Equal(new Size(10 + 40 + 5 + 30 + 10, 10 + 30 + 10), page.Size);
+			Assert.Equal("Page 1 - 95x50", editor.Text);
+			Assert.Equal(Color.White.ToArgb(), page.GetPixel(5, 5).ToArgb());
+			Assert.Equal(Color.Red.ToArgb(), page.GetPixel(30, 25).ToArgb());
+			Assert.Equal(Color.Blue.ToArgb(), page.GetPixel(70, 25).ToArgb());
+			foreach (ImageViewer viewer in All<ImageViewer>(form))
+			{
+				viewer.IsSelected = false;
+			}
+			Assert.Null(form.CreateCollage());
 		}
 	}
 

@@ -1,0 +1,66 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ah;
+using Editor;
+using Xunit;
+using static MagicCollageTests;
+
+public class EditorTests
+{
+	internal static CaptureEditorForm Open(Bitmap layout)
+	{
+		CaptureEditorForm editor = new CaptureEditorForm(1, layout.Width + "x" + layout.Height, layout, "Page {0} - {1}");
+		editor.Show();
+		return editor;
+	}
+
+	internal static Bitmap Converted(CaptureEditorForm editor, string click)
+	{
+		Control control = Field<Control>(editor, click);
+		if (control is Button)
+		{
+			((Button)control).PerformClick();
+		}
+		else
+		{
+			Call(control, "OnClick", EventArgs.Empty);
+		}
+		Call(editor, "convertTimer_Tick", null, EventArgs.Empty);
+		return Field<Bitmap>(editor, "result");
+	}
+
+	[Fact]
+	public void ModesSqueezeAcrossOrAlongAndMaxAreaKeepsMore()
+	{
+		Bitmap layout = ImageHelpers2Tests.Noisy(160, 160, Rectangle.Empty);
+		using (CaptureEditorForm editor = Open(layout))
+		{
+			Assert.Same(layout, Converted(editor, "transLabelSimpleView"));
+			Assert.False(Field<Button>(editor, "maxAreaItem").Enabled);
+			Assert.Equal(new Size(120, 160), Converted(editor, "transLabelBandVertical").Size);
+			Assert.Equal(new Size(160, 120), Converted(editor, "transLabelBandHorizontal").Size);
+			Assert.Equal(new Size(160, 160), Converted(editor, "maxAreaItem").Size);
+			Assert.Equal(new Size(160, 120), Converted(editor, "maxEnergieItem").Size);
+		}
+	}
+
+	[Fact]
+	public void ZoomStepsTheShownSizeAndBandCountReRunsTheMode()
+	{
+		using (CaptureEditorForm editor = Open(ImageHelpers2Tests.Noisy(160, 100, new Rectangle(0, 0, 40, 100))))
+		{
+			Assert.Equal(120, Converted(editor, "transLabelBandVertical").Width);
+			Assert.Equal(100, Converted(editor, "layoutScale").Width);
+			Assert.Equal("8 bands", Field<ActionButton>(editor, "layoutScale").Text);
+			ActionButton zoom = Field<ActionButton>(editor, "resultScale");
+			PictureBox image = Field<PictureBox>(editor, "image");
+			zoom.PerformClick();
+			Assert.Equal(new Size(200, 200), image.Size);
+			zoom.PerformClick();
+			zoom.PerformClick();
+			Assert.Equal("Zoom 50 %", zoom.Text);
+			Assert.Equal(new Size(50, 50), image.Size);
+		}
+	}
+}
