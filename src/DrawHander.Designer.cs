@@ -7,6 +7,7 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
+using System.IO;
 using System.Resources;
 
 namespace Editor {
@@ -52,6 +53,9 @@ namespace Editor {
         [DllImport("user32.dll")]
         public static extern bool ReleaseCapture();
 
+        [DllImport("user32.dll")]
+        public static extern bool SystemParametersInfo(int uAction, int uParam, string lpvParam, int fuWinIni);
+
 		public CaptureEditorForm(int aPageNr, string aFormat, Bitmap aLayout, string aPrintLayoutFormat) {
 			InitializeComponent();
 			format = aFormat;
@@ -92,12 +96,19 @@ namespace Editor {
 			maxEnergieItem.Enabled = maxAreaItem.Enabled = mode != transLabelSimpleView;
 		}
 		private void pictureDropTarget_DDE_Enter(object sender, MouseEventArgs e) {
+			pictureDropTarget.BackColor = clickColor;
 		}
 		private void pictureDropTarget_DDE_MouseLeave(object sender, MouseEventArgs e) {
+			pictureDropTimer.Start();
 		}
 		private void pictureDropTarget_DDE_DragDrop(object sender, MouseEventArgs e) {
+			layout = (Bitmap)pictureDropTarget.Image;
+			pictureDropTimer.Start();
+			InvokeOnClick(mode, EventArgs.Empty);
 		}
 		private void pictureDropTimer_Tick(object sender, EventArgs e) {
+			pictureDropTimer.Stop();
+			pictureDropTarget.BackColor = Color.Empty;
 		}
 		private void resultScale_ValueChanged(object sender, EventArgs e) {
 			UpdateScales();
@@ -149,6 +160,10 @@ namespace Editor {
 			layoutScale.Text = layoutScale.Value + " bands";
 		}
 		private void image_MouseDown(object sender, MouseEventArgs e) {
+			if (e.Button == MouseButtons.Left) {
+				ReleaseCapture();
+				SendMessage(Handle, 0xA1, 2, 0);
+			}
 		}
 		private void maxEnergieItem_DDE_ClickEvent(object sender, EventArgs e) {
 			ratio = 0.25f;
@@ -161,16 +176,30 @@ namespace Editor {
 			convertTimer.Start();
 		}
 		private void exportImageToFile(string fileName) {
+			string extension = Path.GetExtension(fileName).ToLowerInvariant();
+			result.Save(fileName, extension == ".jpg" || extension == ".jpeg" ? ImageFormat.Jpeg : extension == ".bmp" ? ImageFormat.Bmp : ImageFormat.Png);
 		}
 		private void SaveImageToFile(string fileName) {
+			exportImageToFile(fileName);
 		}
 		private void ExportToBackground(string fileName) {
+			exportImageToFile(fileName);
+			SystemParametersInfo(20, 0, fileName, 3);
 		}
 		private void exportToBackgroundToolStripMenuItem_Click(object sender, EventArgs e) {
+			ExportToBackground(Path.Combine(Path.GetTempPath(), "MagicCollage.bmp"));
 		}
  		private void saveAsJpgMenuItem_Click(object sender, EventArgs e) {
+			imageSaveDialog.Filter = "JPG picture|*.jpg";
+			if (imageSaveDialog.ShowDialog(this) == DialogResult.OK) {
+				SaveImageToFile(imageSaveDialog.FileName);
+			}
 		}
 		private void saveAsPngMenuItem_Click(object sender, EventArgs e) {
+			imageSaveDialog.Filter = "PNG picture|*.png";
+			if (imageSaveDialog.ShowDialog(this) == DialogResult.OK) {
+				SaveImageToFile(imageSaveDialog.FileName);
+			}
 		}
 
 		protected override void Dispose(bool disposing) {
@@ -184,6 +213,12 @@ namespace Editor {
 		private void InitializeComponent() {
 			components = new Container();
 			convertTimer = new Timer(components) { Interval = 200 };
+			pictureDropTimer = new Timer(components) { Interval = 500 };
+			saveAsJpgMenuItem = new ToolStripMenuItem("Save as JPG", null, saveAsJpgMenuItem_Click);
+			saveAsPngMenuItem = new ToolStripMenuItem("Save as PNG", null, saveAsPngMenuItem_Click);
+			exportSubmenu = new ContextMenuStrip(components);
+			exportSubmenu.Items.AddRange(new ToolStripItem[] { saveAsJpgMenuItem, saveAsPngMenuItem, new ToolStripMenuItem("Export to background", null, exportToBackgroundToolStripMenuItem_Click) });
+			imageSaveDialog = new SaveFileDialog();
 			transLabelSimpleView = new Rendering.DataModel { Text = "Simple" };
 			transLabelBandVertical = new Rendering.DataModel { Text = "Vertical bands" };
 			transLabelBandHorizontal = new Rendering.DataModel { Text = "Horizontal bands" };
@@ -195,7 +230,7 @@ namespace Editor {
 			resultTrackBarPanel = new FlowLayoutPanel { AutoSize = true };
 			accuracyLabel = new Rendering.DataModel();
 			bandPanel = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
-			image = new PictureBox();
+			image = new PictureBox { ContextMenuStrip = exportSubmenu };
 			resultPanel = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
 			pictureDropTarget = new ImageControls.ImageBox { Dock = DockStyle.Left, Width = 200 };
 			layoutTrackBarPanel.Controls.Add(layoutScale);
@@ -214,6 +249,11 @@ namespace Editor {
 			layoutScale.ValueChanged += delegate { UpdateScales(); InvokeOnClick(mode, EventArgs.Empty); };
 			convertTimer.Tick += convertTimer_Tick;
 			image.Paint += image_Paint;
+			image.MouseDown += image_MouseDown;
+			pictureDropTarget.DDE_Enter += pictureDropTarget_DDE_Enter;
+			pictureDropTarget.DDE_MouseLeave += pictureDropTarget_DDE_MouseLeave;
+			pictureDropTarget.DDE_DragDrop += pictureDropTarget_DDE_DragDrop;
+			pictureDropTimer.Tick += pictureDropTimer_Tick;
 			ClientSize = new Size(900, 600);
 		}
 		#endregion

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 using ah;
 using Editor;
@@ -61,6 +63,41 @@ public class EditorTests
 			zoom.PerformClick();
 			Assert.Equal("Zoom 50 %", zoom.Text);
 			Assert.Equal(new Size(50, 50), image.Size);
+		}
+	}
+
+	[Fact]
+	public void DroppedPictureIsHighlightedThenReplacesTheLayout()
+	{
+		using (CaptureEditorForm editor = Open(new Bitmap(40, 40)))
+		{
+			Control target = Field<Control>(editor, "pictureDropTarget");
+			DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Picture(30, 20, Color.Green) }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+			Call(target, "OnDragEnter", drop);
+			Assert.Equal(SystemColors.Highlight, target.BackColor);
+			Call(target, "OnDragDrop", drop);
+			Call(editor, "pictureDropTimer_Tick", null, EventArgs.Empty);
+			Assert.NotEqual(SystemColors.Highlight, target.BackColor);
+			Assert.Equal(new Size(30, 20), Field<Bitmap>(editor, "layout").Size);
+			Assert.Equal(Color.Green.ToArgb(), Converted(editor, "transLabelSimpleView").GetPixel(3, 3).ToArgb());
+		}
+	}
+
+	[Fact]
+	public void ResultIsSavedInTheFormatOfTheExtension()
+	{
+		using (CaptureEditorForm editor = Open(new Bitmap(30, 20)))
+		{
+			foreach (ImageFormat format in new[] { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp })
+			{
+				string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + (format == ImageFormat.Jpeg ? ".jpg" : "." + format.ToString().ToLowerInvariant()));
+				Call(editor, "SaveImageToFile", file);
+				using (Image saved = Image.FromFile(file))
+				{
+					Assert.Equal(format.Guid, saved.RawFormat.Guid);
+					Assert.Equal(new Size(30, 20), saved.Size);
+				}
+			}
 		}
 	}
 }
