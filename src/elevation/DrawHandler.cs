@@ -86,15 +86,16 @@ namespace Imaging2 {
             }
             int width = bmp.Width, height = bmp.Height, bandWidth = width / iMaxBand;
             BitmapData data = bmp.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-            int[] pixels = new int[data.Stride / 4 * height];
+            int stride = data.Stride / 4;
+            int[] pixels = new int[stride * height];
             Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
             bmp.UnlockBits(data);
             int[] brightness = pixels.Select(p => ((p >> 16 & 255) + (p >> 8 & 255) + (p & 255)) / 3).ToArray();
             long[] energy = new long[iMaxBand];
             for (int y = 0; y < height; y++) {
                 for (int x = 0; x < width; x++) {
-                    int at = y * data.Stride / 4 + x;
-                    long e = (x + 1 < width ? Math.Abs(brightness[at] - brightness[at + 1]) : 0) + (y + 1 < height ? Math.Abs(brightness[at] - brightness[at + data.Stride / 4]) : 0);
+                    int at = y * stride + x;
+                    long e = (x + 1 < width ? Math.Abs(brightness[at] - brightness[at + 1]) : 0) + (y + 1 < height ? Math.Abs(brightness[at] - brightness[at + stride]) : 0);
                     energy[Math.Min(x / Math.Max(bandWidth, 1), iMaxBand - 1)] += e;
                 }
             }
