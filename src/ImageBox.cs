@@ -37,7 +37,15 @@ namespace ImageControls
 		{
 			base.OnDragDrop(e);
 			string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
-			Image = new Bitmap(files[0]);
+			try
+			{
+				Image = new Bitmap(files[0]);
+			}
+			catch (System.ArgumentException)
+			{
+				OnDragLeave(e);
+				return;
+			}
 			DDE_DragDrop?.Invoke(this, At(e.X, e.Y));
 		}
 

@@ -50,7 +50,14 @@ namespace App.Imaging
 		{
 			foreach (string file in files)
 			{
-				thumbnails.Controls.Add(new ImageViewer { Index = thumbnails.Controls.Count, NormalImage = new Bitmap(file), IsSelected = true });
+				try
+				{
+					thumbnails.Controls.Add(new ImageViewer { Index = thumbnails.Controls.Count, NormalImage = new Bitmap(file), IsSelected = true });
+				}
+				catch (ArgumentException)
+				{
+					// not a picture: it gets no thumbnail
+				}
 			}
 		}
 

@@ -75,6 +75,10 @@ public class EditorTests
 			DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Picture(30, 20, Color.Green) }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
 			Call(target, "OnDragEnter", drop);
 			Assert.Equal(SystemColors.Highlight, target.BackColor);
+			string text = Path.GetTempFileName();
+			Call(target, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { text }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+			Assert.Equal(new Size(40, 40), Field<Bitmap>(editor, "layout").Size);
+			Assert.True(Field<Timer>(editor, "pictureDropTimer").Enabled);
 			Call(target, "OnDragDrop", drop);
 			Call(editor, "pictureDropTimer_Tick", null, EventArgs.Empty);
 			Assert.NotEqual(SystemColors.Highlight, target.BackColor);

@@ -62,7 +62,7 @@ public class MagicCollageTests
 		using (MainForm form = new MainForm())
 		{
 			form.Show();
-			form.AddPictures(new[] { Picture(40, 30, Color.Red), Picture(30, 40, Color.Blue) });
+			form.AddPictures(new[] { Picture(40, 30, Color.Red), Path.GetTempFileName(), Picture(30, 40, Color.Blue) });
 			ImageViewer[] viewers = All<ImageViewer>(form).OrderBy(viewer => viewer.Index).ToArray();
 			Assert.Equal(new[] { 0, 1 }, viewers.Select(viewer => viewer.Index));
 			Assert.All(viewers, viewer => Assert.True(viewer.IsSelected));
