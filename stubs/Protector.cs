@@ -4,7 +4,7 @@ namespace Crypto
 {
 	internal static class ResourceDecryptor
 	{
-		internal static void bwf()
+		internal static void Initialize()
 		{
 		}
 	}
@@ -14,7 +14,7 @@ namespace ad
 {
 	internal static class StartupHelper
 	{
-		internal static void SLV0fFIsptsZtjvFft17()
+		internal static void Initialize()
 		{
 		}
 	}

@@ -428,7 +428,7 @@ namespace Magic_Collage.Imaging
 
 		static ImageResources()
 		{
-			Crypto.ResourceDecryptor.bwf();
+			Crypto.ResourceDecryptor.Initialize();
 		}
 	}
 }

@@ -209,7 +209,7 @@ namespace Magic_Collage.Controls
 
 		static ImageViewer()
 		{
-			Crypto.ResourceDecryptor.bwf();
+			Crypto.ResourceDecryptor.Initialize();
 		}
 	}
 }

@@ -2,6 +2,6 @@ internal class Initializer
 {
 	static Initializer()
 	{
-		Crypto.ResourceDecryptor.bwf();
+		Crypto.ResourceDecryptor.Initialize();
 	}
 }

@@ -12,7 +12,7 @@ internal class InlineFields
 	{
 		static PaddingBlock()
 		{
-			Crypto.ResourceDecryptor.bwf();
+			Crypto.ResourceDecryptor.Initialize();
 		}
 	}
 
@@ -54,6 +54,6 @@ internal class InlineFields
 
 	static InlineFields()
 	{
-		Crypto.ResourceDecryptor.bwf();
+		Crypto.ResourceDecryptor.Initialize();
 	}
 }

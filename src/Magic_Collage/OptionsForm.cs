@@ -332,7 +332,7 @@ namespace Magic_Collage.Forms
 
 		static OptionsForm()
 		{
-			Crypto.ResourceDecryptor.bwf();
+			Crypto.ResourceDecryptor.Initialize();
 		}
 	}
 }

@@ -37,7 +37,7 @@ namespace Magic_Collage.Startup
 
 		static Program()
 		{
-			Crypto.ResourceDecryptor.bwf();
+			Crypto.ResourceDecryptor.Initialize();
 		}
 	}
 }

@@ -68,8 +68,8 @@ namespace Magic_Collage.Properties
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static Settings()
 		{
-			Crypto.ResourceDecryptor.bwf();
-			ad.StartupHelper.SLV0fFIsptsZtjvFft17();
+			Crypto.ResourceDecryptor.Initialize();
+			ad.StartupHelper.Initialize();
 			defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
 		}
 
