@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ah;
 using Editor;
 using Imaging2;
 using Magic_Collage.Controls;

@@ -3,8 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
-using ah;
 using Editor;
+using Magic_Collage.Controls;
 using Xunit;
 using static MagicCollageTests;
 

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using ah;
 using App.Imaging;
 using Editor;
 using Magic_Collage.Controls;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using ah;
+using Magic_Collage.Controls;
 using Magic_Collage.Properties;
 using Rendering;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace ah
+namespace Magic_Collage.Controls
 {
 	public class ActionButton : Button
 	{
