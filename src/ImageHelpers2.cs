@@ -59,27 +59,27 @@ namespace Imaging2 {
             return tiles;
         }
 
-        public static SizeF MeasureTile(ref ArrayList listaImageInRow, Bitmap bitmap, int iInterMargin, float sizeListVit, float sizeMaxHeight) {
-   	        SizeF current = new SizeF(0, 0);
+        public static SizeF MeasureTile(ref ArrayList listaImageInRow, Bitmap bitmap, int iInterMargin, float sizeRowWidth, float sizeMaxHeight) {
+            SizeF current = new SizeF(0, 0);
             listaImageInRow.Add(bitmap);
             float margins = (listaImageInRow.Count - 1) * iInterMargin;
             float ratios = 0;
             foreach (Bitmap image in listaImageInRow) {
                 ratios += (float)image.Width / image.Height;
             }
-            current.Height = Math.Min((sizeListVit - margins) / ratios, sizeMaxHeight);
+            current.Height = Math.Min((sizeRowWidth - margins) / ratios, sizeMaxHeight);
             current.Width = current.Height * ratios + margins;
-        return current;
+            return current;
         }
 
-        public static void AddPointPair(PointPair sizeSolution, ref ArrayList listaResult) {
+        public static void AddPointPair(PointPair pointPair, ref ArrayList listaResult) {
             PointPairComparer comparer = new PointPairComparer();
             int index = 0;
-            while (index < listaResult.Count && comparer.Compare((PointPair)listaResult[index], sizeSolution) <= 0) {
+            while (index < listaResult.Count && comparer.Compare((PointPair)listaResult[index], pointPair) <= 0) {
                 index++;
             }
-            listaResult.Insert(index, sizeSolution);
-}
+            listaResult.Insert(index, pointPair);
+        }
         public Bitmap ScaleBitmap(Bitmap bmp, int iMaxBand, float fMaxEnergieRatio) {
             if (iMaxBand < 2 || fMaxEnergieRatio <= 0) {
                 return new Bitmap(bmp);
@@ -122,11 +122,11 @@ namespace Imaging2 {
                 }
             }
             return result;
-    }
+        }
         private class PointPairComparer : IComparer<PointPair> {
-        public int Compare(PointPair a, PointPair b) {
-            return a.Start.X != b.Start.X ? a.Start.X.CompareTo(b.Start.X) : a.Start.Y.CompareTo(b.Start.Y);
-    }
+            public int Compare(PointPair a, PointPair b) {
+                return a.Start.X != b.Start.X ? a.Start.X.CompareTo(b.Start.X) : a.Start.Y.CompareTo(b.Start.Y);
+            }
         }
     }
 }
