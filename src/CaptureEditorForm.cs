@@ -13,7 +13,7 @@ using System.Resources;
 namespace Editor {
     public class CaptureEditorForm : Form {
 
-      private ArrayList constraintList;
+		private ArrayList constraintList;
 		private Color clickColor;
 		private string format;
 		private Bitmap layout;
@@ -31,14 +31,14 @@ namespace Editor {
 		private Panel layoutTrackBarPanel;
 		private Magic_Collage.Controls.ActionButton layoutScale;
 		private Rendering.DataModel transLabelSimpleView;
- 		private Rendering.DataModel accuracyLabel;
+		private Rendering.DataModel accuracyLabel;
 		private Timer convertTimer;
- 		private Rendering.DataModel transLabelBandHorizontal;
- 		private Rendering.DataModel transLabelBandVertical;
+		private Rendering.DataModel transLabelBandHorizontal;
+		private Rendering.DataModel transLabelBandVertical;
 		private ImageControls.ImageBox pictureDropTarget;
- 		private Label leftSpace;
+		private Label leftSpace;
 		private Label rightSpace;
- 		private Timer pictureDropTimer;
+		private Timer pictureDropTimer;
 		private ContextMenuStrip exportSubmenu;
 		private ToolStripMenuItem saveAsJpgMenuItem;
 		private ToolStripMenuItem saveAsPngMenuItem;
@@ -189,7 +189,7 @@ namespace Editor {
 		private void exportToBackgroundToolStripMenuItem_Click(object sender, EventArgs e) {
 			ExportToBackground(Path.Combine(Path.GetTempPath(), "MagicCollage.bmp"));
 		}
- 		private void saveAsJpgMenuItem_Click(object sender, EventArgs e) {
+		private void saveAsJpgMenuItem_Click(object sender, EventArgs e) {
 			imageSaveDialog.Filter = "JPG picture|*.jpg";
 			if (imageSaveDialog.ShowDialog(this) == DialogResult.OK) {
 				SaveImageToFile(imageSaveDialog.FileName);
@@ -208,8 +208,8 @@ namespace Editor {
 			}
 			base.Dispose(disposing);
 		}
-		
- 		#region C# designer
+
+		#region C# designer
 		private void InitializeComponent() {
 			components = new Container();
 			convertTimer = new Timer(components) { Interval = 200 };
